@@ -46,8 +46,7 @@ namespace RALVAVEX.Utility.Helpers
         {
             var serializer = new XmlSerializer(typeof(string));
 
-            // A self-closing root has no children, and reading past it would consume the following
-            // node.
+            // A self-closing root has no children.
             if (!reader.IsEmptyElement)
             {
                 if (!reader.Read())
@@ -81,6 +80,9 @@ namespace RALVAVEX.Utility.Helpers
                     reader.Skip();
                 }
             }
+            // Moves past the root's closing tag, or the self-closing root, so the caller goes on from
+            // the next node.
+            reader.Read();
         }
 
         public void WriteXml(XmlWriter writer)

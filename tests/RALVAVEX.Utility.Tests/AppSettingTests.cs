@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml;
 using System.Xml.Serialization;
 using RALVAVEX.Utility.Helpers;
 using Xunit;
@@ -54,6 +55,19 @@ namespace RALVAVEX.Utility.Tests
             serializer.Serialize(writer, Read("<appSettings/>"));
 
             Assert.DoesNotContain("<add", writer.ToString());
+        }
+
+        [Theory]
+        [InlineData(@"<r><appSettings><add key=""Port"" value=""6379"" /></appSettings><next /></r>")]
+        [InlineData(@"<r><appSettings /><next /></r>")]
+        public void ReadXmlLeavesReaderOnFollowingNode(string xml)
+        {
+            var reader = XmlReader.Create(new StringReader(xml));
+            reader.ReadStartElement("r");
+
+            new AppSetting().ReadXml(reader);
+
+            Assert.Equal("next", reader.LocalName);
         }
 
         [Fact]
