@@ -44,8 +44,6 @@ namespace RALVAVEX.Utility.Helpers
 
         public void ReadXml(XmlReader reader)
         {
-            var serializer = new XmlSerializer(typeof(string));
-
             // A self-closing root has no children.
             if (!reader.IsEmptyElement)
             {
